@@ -64,7 +64,7 @@ public class SecurityController : CharacterControllerBase
                 CastInDirection(Vector3.down);
                 Beam = BeamDown;
             }
-            else if (Animator.IsName("SO_WalkLeft") || Animator.IsName("SO_IdleLEft"))
+            else if (Animator.IsName("SO_WalkLeft") || Animator.IsName("SO_IdleLeft"))
             {
                 CastInDirection(Vector3.left);
                 Beam = BeamLeft;
