@@ -84,7 +84,7 @@ public static class Physics {
             var collider = o.GetComponent<Collider>();
             Vector3 p = o.transform.position;
             float x = p.x - origin.x, y = p.y - origin.y, z = p.z - origin.z;
-            var along = (x * direction.x + y * direction.y + z * direction.z);
+            var along = x * direction.x + y * direction.y + z * direction.z;
             if (collider != null && collider.enabled && o.activeSelf && (layerMask & 1 << o.layer) != 0
                 && along >= 0 && along <= maxDistance && x * x + y * y + z * z - along * along <= 0.25f) {
                 maxDistance = along;
