@@ -52,6 +52,7 @@ public class SecurityController : CharacterControllerBase
             // Facing is read from the name of the current animator state on layer 0.
             var Animator = Controller.GetCurrentAnimatorStateInfo(0);
 
+            if (Time > -1) Beam.SetActive(false);
             Time = 0.25f;
 
             if (Animator.IsName("SO_WalkUp") || Animator.IsName("SO_IdleUp"))
