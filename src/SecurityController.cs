@@ -50,27 +50,27 @@ public class SecurityController : CharacterControllerBase
             Pressed = false;
 
             // Facing is read from the name of the current animator state on layer 0.
-            var Animator = Controller.GetCurrentAnimatorStateInfo(0);
+            var state = Controller.GetCurrentAnimatorStateInfo(0);
 
             if (Time > -1) Beam.SetActive(false);
             Time = 0.25f;
 
-            if (Animator.IsName("SO_WalkUp") || Animator.IsName("SO_IdleUp"))
+            if (state.IsName("SO_WalkUp") || state.IsName("SO_IdleUp"))
             {
                 CastInDirection(Vector3.up);
                 Beam = BeamUp;
             }
-            else if (Animator.IsName("SO_WalkDown") || Animator.IsName("SO_IdleDown"))
+            else if (state.IsName("SO_WalkDown") || state.IsName("SO_IdleDown"))
             {
                 CastInDirection(Vector3.down);
                 Beam = BeamDown;
             }
-            else if (Animator.IsName("SO_WalkLeft") || Animator.IsName("SO_IdleLeft"))
+            else if (state.IsName("SO_WalkLeft") || state.IsName("SO_IdleLeft"))
             {
                 CastInDirection(Vector3.left);
                 Beam = BeamLeft;
             }
-            else if (Animator.IsName("SO_WalkRight") || Animator.IsName("SO_IdleRight"))
+            else if (state.IsName("SO_WalkRight") || state.IsName("SO_IdleRight"))
             {
                 CastInDirection(Vector3.right);
                 Beam = BeamRight;
